@@ -3,11 +3,12 @@
 set -eo pipefail
 cd "$(dirname "$0")/.."
 need=()
-for p in mono-complete xvfb xauth; do dpkg -s "$p" >/dev/null 2>&1 || need+=("$p"); done
+for p in mono-complete xvfb xauth postgresql; do dpkg -s "$p" >/dev/null 2>&1 || need+=("$p"); done
 if [ ${#need[@]} -gt 0 ]; then
   apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq "${need[@]}" >/dev/null
 fi
 dotnet build Projekt.sln -nologo -v q
+bash stubs/start.sh
 runner="$(dotnet nuget locals global-packages --list | sed 's/^global-packages: //')/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 cd tests/bin/Debug/net48
 set +e
