@@ -481,7 +481,7 @@ namespace i_KurierPP
                         masaSpecified = x.masa.HasValue,
                         opakowanie = (string.IsNullOrEmpty(x.opakowanie)) ? opakowaniePocztowaType.GABARYT_G1 
                                                     : (opakowaniePocztowaType)Enum.Parse(typeof(opakowaniePocztowaType), x.opakowanie),
-                        opakowanieSpecified = string.IsNullOrEmpty(x.opakowanie),
+                        opakowanieSpecified = !string.IsNullOrEmpty(x.opakowanie),
                         opis = x.opis,
                         ostroznie = x.ostroznie,
                         ostroznieSpecified = x.ostroznie,
@@ -510,7 +510,7 @@ namespace i_KurierPP
                         wartoscSpecified = x.wartosc.HasValue,
                         zwrotDokumentow = (string.IsNullOrEmpty(x.dokumenty_zwrot)) ? zwrotDokumentowPaczkowaType.PACZKA_24 
                                             : (zwrotDokumentowPaczkowaType)Enum.Parse(typeof(zwrotDokumentowPaczkowaType), x.dokumenty_zwrot),
-                        zwrotDokumentowSpecified = string.IsNullOrEmpty(x.dokumenty_zwrot),
+                        zwrotDokumentowSpecified = !string.IsNullOrEmpty(x.dokumenty_zwrot),
                         numerPrzesylkiKlienta = x.numer_wewnetrzny,
                         termin = (terminPaczkowaType)Enum.Parse(typeof(terminPaczkowaType), x.serwis),
                         terminSpecified = true
@@ -692,9 +692,15 @@ namespace i_KurierPP
             };
             return temp;
         }
+        /// <summary>
+        /// Inverse of ToPrinterSettings: the printer name and the copy count as a serialized string
+        /// array.
+        /// </summary>
         public static string ToXML(this PrinterSettings x)
         {
-            return "";
+            System.IO.StringWriter writer = new System.IO.StringWriter();
+            new System.Xml.Serialization.XmlSerializer(typeof(string[])).Serialize(writer, new string[] { x.PrinterName, x.Copies.ToString() });
+            return writer.ToString();
         }
 
         /// <summary>

@@ -52,6 +52,8 @@ namespace Telerik.WinControls.UI
             Items = new RadListDataItemCollection(lista.Items);
         }
         public RadListDataItemCollection Items { get; }
+        public int SelectedIndex { get { return lista.SelectedIndex; } set { lista.SelectedIndex = value; } }
+        public RadListDataItem SelectedItem { get { return lista.SelectedItem as RadListDataItem; } }
     }
 
     public class RadCheckedDropDownList : UserControl
