@@ -44,10 +44,10 @@ public class BriroTests
         using (var reg = new ScrReg(Baza))
         {
             Assert.Equal(ScrRegResult.Ok, reg.RegisterScript(Skrypt(tresc)));
-            Assert.Equal(2L, Zapytanie("SELECT count(*) FROM [dbo].[Towary]"));
+            Assert.Equal(2, Zapytanie("SELECT count(*) FROM [dbo].[Towary]"));
             Assert.Equal(ScrRegResult.Istnieje, reg.RegisterScript(Skrypt(tresc)));
             Assert.Equal(ScrRegResult.Ok, reg.RegisterScript(Skrypt(tresc.Replace("Młotek A", "Młotek B"))));
-            Assert.Equal(4L, Zapytanie("SELECT count(*) FROM [dbo].[Towary]"));
+            Assert.Equal(4, Zapytanie("SELECT count(*) FROM [dbo].[Towary]"));
             Assert.Equal("Młotek B", Zapytanie("SELECT TOP 1 [Nazwa] FROM [dbo].[Towary] WHERE [Nazwa] LIKE N'Młotek%' ORDER BY [Id] DESC"));
 
             string zly = Skrypt("CREATE TABLE [dbo].[Zla] ([Id] int");

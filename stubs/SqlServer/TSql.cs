@@ -1,7 +1,7 @@
 // SQL Server stand-in: runs a T-SQL batch on PostgreSQL. Control flow (IF/ELSE, BEGIN…END, DECLARE,
 // SET, EXEC(@sql)) is carried out here; every other statement is translated to PostgreSQL's dialect
 // (bracketed names, N'..', @p parameters, TOP, CONVERT, SCOPE_IDENTITY(), the schema's types and
-// IDENTITY, QUOTENAME, OBJECT_ID, sys.objects, master.sys.databases) and run there.
+// IDENTITY, COUNT as int, QUOTENAME, OBJECT_ID, sys.objects, master.sys.databases) and run there.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -347,6 +347,15 @@ class TSql
                     sb.Append(Literal(string.Join(".", st[i + 2].Text.Split('.').Select(x => x.Trim('[', ']')).Where(x => x.ToLowerInvariant() != "dbo")).ToLowerInvariant()));
                 else Translate(st, i + 2, c, vars, sb, ref limit, false);
                 sb.Append(")::oid::int");
+                i = c;
+                continue;
+            }
+            if (t.Is("COUNT") && call)
+            {
+                int c = Close(st, i + 1);
+                sb.Append("CAST(COUNT(");
+                Translate(st, i + 2, c, vars, sb, ref limit, false);
+                sb.Append(") AS integer)");
                 i = c;
                 continue;
             }

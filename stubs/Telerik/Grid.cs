@@ -143,8 +143,9 @@ namespace Telerik.WinControls.UI
 
     public class GridViewRowInfo
     {
-        internal readonly DataGridViewRow Wiersz;
-        internal GridViewRowInfo(DataGridViewRow wiersz) { Wiersz = wiersz; }
+        private readonly DataGridViewRow wiersz;
+        internal GridViewRowInfo(DataGridViewRow wiersz) { this.wiersz = wiersz; }
+        internal virtual DataGridViewRow Wiersz { get { return wiersz; } }
         public GridViewCellCollection Cells { get { return new GridViewCellCollection(Wiersz); } }
         public object DataBoundItem { get { return Wiersz.DataBoundItem; } }
     }
@@ -152,7 +153,8 @@ namespace Telerik.WinControls.UI
     public class GridViewNewRowInfo : GridViewRowInfo
     {
         private readonly RadGridView grid;
-        internal GridViewNewRowInfo(RadGridView grid, DataGridViewRow wiersz) : base(wiersz) { this.grid = grid; }
+        internal GridViewNewRowInfo(RadGridView grid) : base(null) { this.grid = grid; }
+        internal override DataGridViewRow Wiersz { get { return grid.NowyWiersz.Rows[0]; } }
 
         /// <summary>Drops what was typed into the add-new row.</summary>
         public void CancelAddNewRow() { grid.WyczyscNowy(); }
@@ -247,8 +249,7 @@ namespace Telerik.WinControls.UI
             Controls.Add(NowyWiersz);
             Controls.Add(filtr);
             Controls.Add(szukaj);
-            NowyWiersz.Rows.Add();
-            nowy = new GridViewNewRowInfo(this, NowyWiersz.Rows[0]);
+            nowy = new GridViewNewRowInfo(this);
             MasterView = new GridViewInfo(nowy);
             Wiersze.DataError += (s, e) => e.ThrowException = false;
             Wiersze.DataBindingComplete += (s, e) => Filtruj();
@@ -343,6 +344,7 @@ namespace Telerik.WinControls.UI
         {
             Wiersze.Columns.Add(kolumna.Kolumna());
             NowyWiersz.Columns.Add(kolumna.Kolumna());
+            if (NowyWiersz.Rows.Count == 0) NowyWiersz.Rows.Add();
             var pole = new TextBox { Name = kolumna.Name, Width = kolumna.Width, Visible = kolumna.IsVisible };
             pole.TextChanged += (s, e) => Filtruj();
             filtr.Controls.Add(pole);
@@ -396,13 +398,14 @@ namespace Telerik.WinControls.UI
 
         private bool Wypelniony()
         {
-            return NowyWiersz.Rows[0].Cells.Cast<DataGridViewCell>().Any(c => !(c is DataGridViewButtonCell) && c.Value != null && !(c.Value is DBNull) && c.Value.ToString() != "");
+            return NowyWiersz.Rows.Count > 0 && NowyWiersz.Rows[0].Cells.Cast<DataGridViewCell>().Any(c => !(c is DataGridViewButtonCell) && c.Value != null && !(c.Value is DBNull) && c.Value.ToString() != "");
         }
 
         internal void WyczyscNowy()
         {
             NowyWiersz.CancelEdit();
-            foreach (DataGridViewCell c in NowyWiersz.Rows[0].Cells) c.Value = null;
+            foreach (DataGridViewRow r in NowyWiersz.Rows)
+                foreach (DataGridViewCell c in r.Cells) c.Value = null;
         }
 
         private static object Zamien(object wartosc, Type typ)
