@@ -233,6 +233,7 @@ namespace Telerik.WinControls.UI
         private readonly GridViewNewRowInfo nowy;
         private object dataSource;
         private BindingSource zrodlo;
+        private PropertyDescriptorCollection wlasciwosci;
         private bool dodawanie;
 
         public event GridViewCellEventHandler CellEndEdit;
@@ -252,7 +253,6 @@ namespace Telerik.WinControls.UI
             nowy = new GridViewNewRowInfo(this);
             MasterView = new GridViewInfo(nowy);
             Wiersze.DataError += (s, e) => e.ThrowException = false;
-            Wiersze.DataBindingComplete += (s, e) => Filtruj();
             Wiersze.CurrentCellDirtyStateChanged += (s, e) =>
             {
                 if (Wiersze.IsCurrentCellDirty && Wiersze.CurrentCell is DataGridViewCheckBoxCell)
@@ -314,10 +314,10 @@ namespace Telerik.WinControls.UI
             get { return dataSource; }
             set
             {
-                if (zrodlo != null) zrodlo.DataSourceChanged -= Powiaz;
+                if (zrodlo != null) { zrodlo.DataSourceChanged -= Powiaz; zrodlo.ListChanged -= Zmiana; }
                 dataSource = value;
                 zrodlo = value == null ? null : value as BindingSource ?? new BindingSource(value, null);
-                if (zrodlo != null) zrodlo.DataSourceChanged += Powiaz;
+                if (zrodlo != null) { zrodlo.DataSourceChanged += Powiaz; zrodlo.ListChanged += Zmiana; }
                 Powiaz(this, EventArgs.Empty);
             }
         }
@@ -327,17 +327,38 @@ namespace Telerik.WinControls.UI
         {
             Wiersze.DataSource = null;
             if (zrodlo == null) return;
-            PropertyDescriptorCollection wlasciwosci = zrodlo.GetItemProperties(null);
+            wlasciwosci = zrodlo.GetItemProperties(null);
             foreach (var kolumna in Columns)
-                Wiersze.Columns[kolumna.Name].DataPropertyName = wlasciwosci.Find(kolumna.FieldName ?? "", true)?.Name ?? "";
+                Wiersze.Columns[kolumna.Name].DataPropertyName = Pole(kolumna)?.Name ?? "";
             var sortowanie = MasterTemplate.SortDescriptors.Select(d => new { d.PropertyName, Malejaco = d.Direction == ListSortDirection.Descending })
                 .Concat(Columns.Where(c => c.SortOrder != RadSortOrder.None).Select(c => new { PropertyName = c.FieldName, Malejaco = c.SortOrder == RadSortOrder.Descending }))
                 .FirstOrDefault(d => wlasciwosci.Find(d.PropertyName, true) != null);
             if (sortowanie != null && zrodlo.SupportsSorting)
                 zrodlo.Sort = wlasciwosci.Find(sortowanie.PropertyName, true).Name + (sortowanie.Malejaco ? " DESC" : " ASC");
-            Wiersze.DataSource = zrodlo;
-            OdswiezListy();
             Filtruj();
+            OdswiezListy();
+        }
+
+        private PropertyDescriptor Pole(GridViewDataColumn kolumna) { return wlasciwosci?.Find(kolumna.FieldName ?? "", true); }
+
+        /// <summary>The rows the grid shows: the source's items that pass the filters, with its properties.</summary>
+        private class Widok : BindingList<object>, ITypedList
+        {
+            private readonly PropertyDescriptorCollection wlasciwosci;
+            public Widok(IEnumerable<object> pozycje, PropertyDescriptorCollection wlasciwosci) : base(pozycje.ToList())
+            {
+                this.wlasciwosci = wlasciwosci;
+                AllowNew = false;
+            }
+            public PropertyDescriptorCollection GetItemProperties(PropertyDescriptor[] listAccessors) { return wlasciwosci; }
+            public string GetListName(PropertyDescriptor[] listAccessors) { return ""; }
+        }
+
+        /// <summary>Items added to or taken from the source (not edits) are shown anew.</summary>
+        private void Zmiana(object sender, ListChangedEventArgs e)
+        {
+            if (!dodawanie && e.ListChangedType != ListChangedType.ItemChanged && e.ListChangedType != ListChangedType.PropertyDescriptorChanged)
+                Filtruj();
         }
 
         internal void DodajKolumne(GridViewDataColumn kolumna)
@@ -364,8 +385,8 @@ namespace Telerik.WinControls.UI
                 if (kolumna.DataSource is System.Collections.IEnumerable lista)
                     foreach (var wpis in lista)
                         wpisy.Add(string.IsNullOrEmpty(kolumna.DisplayMember) ? wpis : TypeDescriptor.GetProperties(wpis)[kolumna.DisplayMember]?.GetValue(wpis));
-                foreach (DataGridViewRow wiersz in Wiersze.Rows)
-                    wpisy.Add(wiersz.Cells[kolumna.Name].Value);
+                if (zrodlo != null)
+                    wpisy.AddRange(zrodlo.Cast<object>().Select(p => Pole(kolumna)?.GetValue(p)));
                 var teksty = wpisy.Where(w => w != null && !(w is DBNull)).Distinct().ToArray();
                 foreach (var g in new[] { Wiersze, NowyWiersz })
                 {
@@ -376,17 +397,25 @@ namespace Telerik.WinControls.UI
             }
         }
 
-        private static string Tekst(DataGridViewCell c) { return Convert.ToString(c.Value) ?? ""; }
+        private string Tekst(object pozycja, GridViewDataColumn kolumna)
+        {
+            PropertyDescriptor pd = Pole(kolumna);
+            return pd == null ? "" : Convert.ToString(pd.GetValue(pozycja)) ?? "";
+        }
 
-        /// <summary>Hides the rows that the filter row's boxes or the search row's text do not match.</summary>
+        /// <summary>
+        /// Shows the source's items that match every box of the filter row and, in some visible
+        /// column, the search row's text.
+        /// </summary>
         private void Filtruj()
         {
+            if (zrodlo == null) return;
             var warunki = filtr.Visible ? filtr.Controls.OfType<TextBox>().Where(t => t.Visible && t.Text != "").ToList() : new List<TextBox>();
             string tekst = szukaj.Visible ? szukaj.Text : "";
-            Wiersze.CurrentCell = null;
-            foreach (DataGridViewRow wiersz in Wiersze.Rows)
-                wiersz.Visible = warunki.All(t => Tekst(wiersz.Cells[t.Name]).IndexOf(t.Text, StringComparison.OrdinalIgnoreCase) >= 0)
-                    && (tekst == "" || wiersz.Cells.Cast<DataGridViewCell>().Any(c => c.OwningColumn.Visible && Tekst(c).IndexOf(tekst, StringComparison.OrdinalIgnoreCase) >= 0));
+            Func<string, string, bool> zawiera = (a, b) => a.IndexOf(b, StringComparison.OrdinalIgnoreCase) >= 0;
+            Wiersze.DataSource = new Widok(zrodlo.Cast<object>().Where(p =>
+                warunki.All(t => zawiera(Tekst(p, Columns[t.Name]), t.Text))
+                && (tekst == "" || Columns.Any(c => c.IsVisible && zawiera(Tekst(p, c), tekst)))), wlasciwosci);
         }
 
         private GridViewCellEventArgs Zdarzenie(DataGridView siatka, int wiersz, int kolumna)
@@ -432,17 +461,19 @@ namespace Telerik.WinControls.UI
                 if (e.Cancel) { BeginInvoke((Action)(() => NowyWiersz.Focus())); return; }
                 if (!Wypelniony()) return;
                 object item = zrodlo.AddNew();
-                PropertyDescriptorCollection wlasciwosci = zrodlo.GetItemProperties(null);
                 foreach (var kolumna in Columns)
                 {
-                    var pd = wlasciwosci.Find(kolumna.FieldName ?? "", true);
+                    var pd = Pole(kolumna);
                     object v = NowyWiersz.Rows[0].Cells[kolumna.Name].Value;
                     if (pd != null && !pd.IsReadOnly && v != null)
-                        try { pd.SetValue(item, Zamien(v, pd.PropertyType)); } catch (Exception ex) when (ex is FormatException || ex is InvalidCastException || ex is NotSupportedException) { }
+                        try { pd.SetValue(item, Zamien(v, pd.PropertyType)); } catch (Exception) { }
                 }
                 zrodlo.EndEdit();
                 WyczyscNowy();
-                UserAddedRow?.Invoke(this, new GridViewRowEventArgs(new GridViewRowInfo(Wiersze.Rows[zrodlo.IndexOf(item)])));
+                Filtruj();
+                var dodany = Wiersze.Rows.Cast<DataGridViewRow>().First(r => Equals(r.DataBoundItem, item)
+                    || r.DataBoundItem is System.Data.DataRowView w && item is System.Data.DataRowView n && w.Row == n.Row);
+                UserAddedRow?.Invoke(this, new GridViewRowEventArgs(new GridViewRowInfo(dodany)));
             }
             finally { dodawanie = false; }
         }

@@ -1,0 +1,70 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Windows.Forms;
+using briroVik;
+
+/// <summary>A fresh test database on the SQL Server stand-in, with the add-on's schema and sample rows.</summary>
+static class Baza
+{
+    public const string Serwer = "Data Source=127.0.0.1,14330;User ID=kurier;Password=kurier;";
+    public const string ConStr = Serwer + "Initial Catalog=kurier_test";
+
+    public static void Nowa()
+    {
+        Assert(ScrReg.CreateBD(Serwer, "kurier_test"));
+        using (var reg = new ScrReg(ConStr))
+            foreach (var skrypt in new[] { "data/schemat.sql", "data/uzytkownicy.sql", "data/dane.sql" })
+                Assert(reg.RegisterScript(skrypt));
+    }
+
+    static void Assert(ScrRegResult wynik) { Xunit.Assert.Equal(ScrRegResult.Ok, wynik); }
+
+    public static object Wartosc(string sql)
+    {
+        using (var conn = new SqlConnection(ConStr))
+        {
+            conn.Open();
+            using (var cmd = new SqlCommand(sql, conn)) return cmd.ExecuteScalar();
+        }
+    }
+}
+
+/// <summary>Answers the message boxes that open while an action runs, as a person would.</summary>
+static class Okna
+{
+    /// <summary>Runs the action; each box that opens is answered with the next answer (OK when
+    /// none is left). Gives "caption: text" of every box.</summary>
+    public static List<string> Odpowiadaj(Action akcja, params DialogResult[] odpowiedzi)
+    {
+        var teksty = new List<string>();
+        var zegar = new Timer { Interval = 50 };
+        zegar.Tick += (s, e) =>
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                if (f.Visible && f.DialogResult == DialogResult.None && (f.Name == "RadMessageBox" || f.GetType().Name == "MessageBoxForm"))
+                {
+                    var tekst = f.Controls.Find("Tekst", true).FirstOrDefault();
+                    teksty.Add(f.Text + ": " + tekst?.Text);
+                    f.DialogResult = teksty.Count <= odpowiedzi.Length ? odpowiedzi[teksty.Count - 1] : DialogResult.OK;
+                }
+        };
+        zegar.Start();
+        try { akcja(); }
+        finally { zegar.Dispose(); }
+        return teksty;
+    }
+
+    public static T Kontrolka<T>(Control okno, string nazwa) where T : Control
+    {
+        return (T)okno.Controls.Find(nazwa, true).Single();
+    }
+
+    /// <summary>The texts of a column's visible rows in a grid.</summary>
+    public static string[] Widoczne(Control okno, string siatka, string kolumna)
+    {
+        var dgv = Kontrolka<DataGridView>(Kontrolka<Control>(okno, siatka), "grid");
+        return dgv.Rows.Cast<DataGridViewRow>().Where(r => r.Visible).Select(r => Convert.ToString(r.Cells[kolumna].Value)).ToArray();
+    }
+}
