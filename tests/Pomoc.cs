@@ -68,3 +68,47 @@ static class Okna
         return dgv.Rows.Cast<DataGridViewRow>().Where(r => r.Visible).Select(r => Convert.ToString(r.Cells[kolumna].Value)).ToArray();
     }
 }
+
+/// <summary>What a person does in a grid: types into a cell, clicks a cell, presses a key.</summary>
+static class Siatka
+{
+    public static DataGridView Wiersze(Control kontrolka) { return Okna.Kontrolka<DataGridView>(kontrolka, "grid"); }
+    public static DataGridView Nowy(Control kontrolka) { return Okna.Kontrolka<DataGridView>(kontrolka, "nowyWiersz"); }
+
+    public static void Wpisz(DataGridView g, int wiersz, string kolumna, string wartosc)
+    {
+        g.Focus();
+        g.CurrentCell = g.Rows[wiersz].Cells[kolumna];
+        if (g.CurrentCell is DataGridViewCheckBoxCell pole)
+        {
+            g.BeginEdit(true);
+            pole.EditingCellFormattedValue = bool.Parse(wartosc);
+            Wywolaj(g, "OnCellContentClick", new DataGridViewCellEventArgs(pole.ColumnIndex, wiersz));
+            return;
+        }
+        g.BeginEdit(true);
+        if (g.EditingControl is ComboBox lista) lista.SelectedItem = wartosc;
+        else g.EditingControl.Text = wartosc;
+        g.EndEdit();
+    }
+
+    static void Wywolaj(Control c, string metoda, object argument)
+    {
+        var m = c.GetType().GetMethod(metoda, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic, null, new[] { argument.GetType() }, null);
+        m.Invoke(c, new[] { argument });
+    }
+
+    public static void Kliknij(DataGridView g, int wiersz, string kolumna)
+    {
+        int k = g.Columns[kolumna].Index;
+        g.Focus();
+        g.CurrentCell = g.Rows[wiersz].Cells[k];
+        Wywolaj(g, "OnCellClick", new DataGridViewCellEventArgs(k, wiersz));
+        Wywolaj(g, "OnCellContentClick", new DataGridViewCellEventArgs(k, wiersz));
+    }
+
+    public static void Klawisz(DataGridView g, Keys klawisz)
+    {
+        Wywolaj(g, "OnPreviewKeyDown", new PreviewKeyDownEventArgs(klawisz));
+    }
+}

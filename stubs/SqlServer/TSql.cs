@@ -275,14 +275,14 @@ class TSql
         var names = new Dictionary<string, string>();
         foreach (var t in original)
             if ((t.Kind == K.Word || t.Kind == K.Bracket) && !names.ContainsKey(t.Text.ToLowerInvariant())) names[t.Text.ToLowerInvariant()] = t.Text;
-        bool dml = original[0].Is("INSERT") || original[0].Is("UPDATE") || original[0].Is("DELETE");
+        int command = original[0].Is("INSERT") ? 0xC3 : original[0].Is("DELETE") ? 0xC4 : original[0].Is("UPDATE") ? 0xC5 : 0;
         using (var cmd = Command(sql, vars))
         using (var r = cmd.ExecuteReader())
         {
             if (r.FieldCount > 0)
                 w.Done(done, 0x11, w.ResultSet(r, n => names.TryGetValue(n, out var o) ? o : n));
             else
-                w.Done(done, dml ? 0x11 : 0x01, Math.Max(0, r.RecordsAffected));
+                w.Done(done, command != 0 ? 0x11 : 0x01, Math.Max(0, r.RecordsAffected), command);
         }
     }
 

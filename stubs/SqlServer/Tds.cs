@@ -86,9 +86,11 @@ class TdsWriter
         Byte(oldValue.Length / (type == 7 || type >= 8 ? 1 : 2)); Bytes(oldValue);
     }
 
-    public void Done(int token, int status, long count)
+    /// <summary>DONE, DONEPROC or DONEINPROC; the command kind (0xC1 select, 0xC3 insert, 0xC4 delete,
+    /// 0xC5 update) tells the client whether the count is of affected rows.</summary>
+    public void Done(int token, int status, long count, int command = 0xC1)
     {
-        Byte(token); UShort(status); UShort(0xC1); Long(count);
+        Byte(token); UShort(status); UShort(command); Long(count);
     }
 
     public void Error(int number, string message)

@@ -93,7 +93,13 @@ namespace Telerik.WinControls.UI
     public class GridViewComboBoxColumn : GridViewDataColumn
     {
         private object dataSource;
-        public string DisplayMember { get; set; }
+        private string displayMember;
+
+        public string DisplayMember
+        {
+            get { return displayMember; }
+            set { displayMember = value; Grid?.OdswiezListy(); }
+        }
 
         public object DataSource
         {
@@ -253,15 +259,22 @@ namespace Telerik.WinControls.UI
             nowy = new GridViewNewRowInfo(this);
             MasterView = new GridViewInfo(nowy);
             Wiersze.DataError += (s, e) => e.ThrowException = false;
-            Wiersze.CurrentCellDirtyStateChanged += (s, e) =>
+            // A ticked check box is committed and reported at once; other cells report their own changes.
+            Wiersze.CellValueChanged += (s, e) =>
             {
-                if (Wiersze.IsCurrentCellDirty && Wiersze.CurrentCell is DataGridViewCheckBoxCell)
-                    Wiersze.CommitEdit(DataGridViewDataErrorContexts.Commit);
+                if (e.RowIndex >= 0 && !(Wiersze.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn))
+                    CellValueChanged?.Invoke(this, Zdarzenie(Wiersze, e.RowIndex, e.ColumnIndex));
             };
-            Wiersze.CellValueChanged += (s, e) => { if (e.RowIndex >= 0) CellValueChanged?.Invoke(this, Zdarzenie(Wiersze, e.RowIndex, e.ColumnIndex)); };
             Wiersze.CellContentClick += (s, e) =>
             {
-                if (e.RowIndex >= 0 && Wiersze.Columns[e.ColumnIndex] is DataGridViewButtonColumn)
+                if (e.RowIndex < 0) return;
+                DataGridViewColumn kolumna = Wiersze.Columns[e.ColumnIndex];
+                if (kolumna is DataGridViewCheckBoxColumn && !kolumna.ReadOnly && !Wiersze.ReadOnly)
+                {
+                    Wiersze.EndEdit();
+                    CellValueChanged?.Invoke(this, Zdarzenie(Wiersze, e.RowIndex, e.ColumnIndex));
+                }
+                else if (kolumna is DataGridViewButtonColumn)
                     CommandCellClick?.Invoke(this, Zdarzenie(Wiersze, e.RowIndex, e.ColumnIndex));
             };
             szukaj.TextChanged += (s, e) => Filtruj();
@@ -393,6 +406,12 @@ namespace Telerik.WinControls.UI
                     var c = (DataGridViewComboBoxColumn)g.Columns[kolumna.Name];
                     c.Items.Clear();
                     c.Items.AddRange(teksty);
+                    foreach (DataGridViewRow wiersz in g.Rows)
+                    {
+                        var komorka = (DataGridViewComboBoxCell)wiersz.Cells[kolumna.Name];
+                        komorka.Items.Clear();
+                        komorka.Items.AddRange(teksty);
+                    }
                 }
             }
         }
@@ -468,12 +487,13 @@ namespace Telerik.WinControls.UI
                     if (pd != null && !pd.IsReadOnly && v != null)
                         try { pd.SetValue(item, Zamien(v, pd.PropertyType)); } catch (Exception) { }
                 }
+                (item as IEditableObject)?.EndEdit();
                 zrodlo.EndEdit();
                 WyczyscNowy();
                 Filtruj();
-                var dodany = Wiersze.Rows.Cast<DataGridViewRow>().First(r => Equals(r.DataBoundItem, item)
-                    || r.DataBoundItem is System.Data.DataRowView w && item is System.Data.DataRowView n && w.Row == n.Row);
-                UserAddedRow?.Invoke(this, new GridViewRowEventArgs(new GridViewRowInfo(dodany)));
+                int dodany = ((Widok)Wiersze.DataSource).ToList().FindIndex(p => Equals(p, item)
+                    || p is System.Data.DataRowView w && item is System.Data.DataRowView n && w.Row == n.Row);
+                UserAddedRow?.Invoke(this, new GridViewRowEventArgs(new GridViewRowInfo(Wiersze.Rows[dodany])));
             }
             finally { dodawanie = false; }
         }
