@@ -21,12 +21,17 @@ static class Baza
 
     static void Assert(ScrRegResult wynik) { Xunit.Assert.Equal(ScrRegResult.Ok, wynik); }
 
-    public static object Wartosc(string sql)
+    /// <summary>The first value the query gives; its values are @p0, @p1, ...</summary>
+    public static object Wartosc(string sql, params object[] wartosci)
     {
         using (var conn = new SqlConnection(ConStr))
         {
             conn.Open();
-            using (var cmd = new SqlCommand(sql, conn)) return cmd.ExecuteScalar();
+            using (var cmd = new SqlCommand(sql, conn))
+            {
+                for (int i = 0; i < wartosci.Length; i++) cmd.Parameters.AddWithValue("@p" + i, wartosci[i]);
+                return cmd.ExecuteScalar();
+            }
         }
     }
 }
