@@ -37,6 +37,13 @@ class TSql
         ["money"] = "numeric(19,4)", ["float"] = "double precision", ["real"] = "real", ["decimal"] = "numeric", ["numeric"] = "numeric"
     };
 
+    /// <summary>Functions whose argument is put between two texts: COUNT gives an int as in T-SQL.</summary>
+    static readonly Dictionary<string, KeyValuePair<string, string>> Wrapped = new Dictionary<string, KeyValuePair<string, string>>(StringComparer.OrdinalIgnoreCase)
+    {
+        ["COUNT"] = new KeyValuePair<string, string>("CAST(COUNT(", ") AS integer)"),
+        ["QUOTENAME"] = new KeyValuePair<string, string>("('[' || replace(", ", ']', ']]') || ']')"),
+    };
+
     readonly NpgsqlConnection pg;
     readonly TdsWriter w;
     readonly int done;
@@ -350,21 +357,12 @@ class TSql
                 i = c;
                 continue;
             }
-            if (t.Is("COUNT") && call)
+            if (call && t.Kind == K.Word && Wrapped.TryGetValue(t.Text, out var around))
             {
                 int c = Close(st, i + 1);
-                sb.Append("CAST(COUNT(");
+                sb.Append(around.Key);
                 Translate(st, i + 2, c, vars, sb, ref limit, false);
-                sb.Append(") AS integer)");
-                i = c;
-                continue;
-            }
-            if (t.Is("QUOTENAME") && call)
-            {
-                int c = Close(st, i + 1);
-                sb.Append("('[' || replace(");
-                Translate(st, i + 2, c, vars, sb, ref limit, false);
-                sb.Append(", ']', ']]') || ']')");
+                sb.Append(around.Value);
                 i = c;
                 continue;
             }

@@ -240,7 +240,7 @@ namespace Telerik.WinControls.UI
         private object dataSource;
         private BindingSource zrodlo;
         private PropertyDescriptorCollection wlasciwosci;
-        private bool dodawanie;
+        private bool dodawanie, filtrowanie, wyszukiwanie;
 
         public event GridViewCellEventHandler CellEndEdit;
         public event GridViewCellEventHandler CellValueChanged;
@@ -307,14 +307,14 @@ namespace Telerik.WinControls.UI
 
         public bool EnableFiltering
         {
-            get { return filtr.Visible; }
-            set { filtr.Visible = value; Filtruj(); }
+            get { return filtrowanie; }
+            set { filtr.Visible = filtrowanie = value; Filtruj(); }
         }
 
         public bool AllowSearchRow
         {
-            get { return szukaj.Visible; }
-            set { szukaj.Visible = value; Filtruj(); }
+            get { return wyszukiwanie; }
+            set { szukaj.Visible = wyszukiwanie = value; Filtruj(); }
         }
 
         public GridViewRowInfo CurrentRow
@@ -429,8 +429,8 @@ namespace Telerik.WinControls.UI
         private void Filtruj()
         {
             if (zrodlo == null) return;
-            var warunki = filtr.Visible ? filtr.Controls.OfType<TextBox>().Where(t => t.Visible && t.Text != "").ToList() : new List<TextBox>();
-            string tekst = szukaj.Visible ? szukaj.Text : "";
+            var warunki = filtrowanie ? filtr.Controls.OfType<TextBox>().Where(t => Columns[t.Name].IsVisible && t.Text != "").ToList() : new List<TextBox>();
+            string tekst = wyszukiwanie ? szukaj.Text : "";
             Func<string, string, bool> zawiera = (a, b) => a.IndexOf(b, StringComparison.OrdinalIgnoreCase) >= 0;
             Wiersze.DataSource = new Widok(zrodlo.Cast<object>().Where(p =>
                 warunki.All(t => zawiera(Tekst(p, Columns[t.Name]), t.Text))
