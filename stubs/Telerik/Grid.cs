@@ -284,7 +284,7 @@ namespace Telerik.WinControls.UI
                 var siatka = g;
                 g.CellEndEdit += (s, e) => CellEndEdit?.Invoke(this, Zdarzenie(siatka, e.RowIndex, e.ColumnIndex));
                 g.CellClick += (s, e) => CellClick?.Invoke(this, Zdarzenie(siatka, e.RowIndex, e.ColumnIndex));
-                g.PreviewKeyDown += (s, e) => OnPreviewKeyDown(e);
+                g.PreviewKeyDown += Przekaz;
                 g.EditingControlShowing += (s, e) =>
                 {
                     e.Control.PreviewKeyDown -= Przekaz;
