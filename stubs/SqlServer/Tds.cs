@@ -231,6 +231,10 @@ class Session
                 }
             }
         }
+        catch (Exception e) when (!(e is IOException))
+        {
+            Console.Error.WriteLine("Session ended: " + e.Message);
+        }
         catch (IOException) { }
         finally
         {
@@ -291,6 +295,25 @@ class Session
         return true;
     }
 
+    /// <summary>
+    /// Runs the request; when the database was dropped (or PostgreSQL restarted) under this session,
+    /// logs in again and runs it on the new connection.
+    /// </summary>
+    void Ponow(Action request)
+    {
+        try
+        {
+            request();
+        }
+        catch (NpgsqlException e) when ((pg.FullState & System.Data.ConnectionState.Broken) != 0 || (e as PostgresException)?.SqlState == "57P01")
+        {
+            pg.Dispose();
+            pg = new NpgsqlConnection(pgConnection);
+            pg.Open();
+            request();
+        }
+    }
+
     static int SkipHeaders(byte[] m) { return BitConverter.ToInt32(m, 0); }
 
     void Batch(byte[] m)
@@ -307,19 +330,7 @@ class Session
         bool failed = false;
         try
         {
-            try
-            {
-                new TSql(pg, w, doneToken).Run(sql, vars);
-            }
-            catch (NpgsqlException e) when ((pg.FullState & System.Data.ConnectionState.Broken) != 0 || (e as PostgresException)?.SqlState == "57P01")
-            {
-                // The database was dropped (or PostgreSQL restarted) under this session: log in again
-                // and run the request on the new connection.
-                pg.Dispose();
-                pg = new NpgsqlConnection(pgConnection);
-                pg.Open();
-                new TSql(pg, w, doneToken).Run(sql, vars);
-            }
+            Ponow(() => new TSql(pg, w, doneToken).Run(sql, vars));
         }
         catch (PostgresException e)
         {
@@ -461,7 +472,7 @@ class Session
         string sql = request == 5 ? "BEGIN" : request == 7 ? "COMMIT" : request == 8 ? "ROLLBACK" : null;
         if (sql != null)
         {
-            using (var cmd = new NpgsqlCommand(sql, pg)) cmd.ExecuteNonQuery();
+            Ponow(() => { using (var cmd = new NpgsqlCommand(sql, pg)) cmd.ExecuteNonQuery(); });
             if (request == 5) w.EnvChange(8, Descriptor, new byte[0]);
             else w.EnvChange(request == 7 ? 9 : 10, new byte[0], Descriptor);
         }
