@@ -190,7 +190,6 @@ class TSql
         if (t.Is("DELETE") || t.Is("UPDATE")) return prev.Is("ON");
         if (t.Is("DROP")) return first.Is("ALTER");
         if (t.Is("IF")) return prev.Is("DROP") || prev.Is("TABLE");
-        if (t.Is("COMMIT") || t.Is("ROLLBACK")) return false;
         return false;
     }
 

@@ -10,8 +10,8 @@ namespace Telerik.WinControls
     public enum RadMessageIcon { None, Info, Question, Exclamation, Error }
 
     /// <summary>
-    /// A modal message box: a form with the text, the icon's name in the title bar's place and one
-    /// button for each answer the buttons allow; it gives the answer clicked.
+    /// A modal message box: a form with the caption, the text and one button for each answer the
+    /// buttons allow; it gives the answer clicked. The icon is not drawn.
     /// </summary>
     public static class RadMessageBox
     {
@@ -31,7 +31,7 @@ namespace Telerik.WinControls
                 AutoSizeMode = AutoSizeMode.GrowAndShrink, StartPosition = FormStartPosition.CenterParent, MinimizeBox = false, MaximizeBox = false })
             {
                 var layout = new FlowLayoutPanel { FlowDirection = FlowDirection.TopDown, AutoSize = true, Padding = new Padding(10) };
-                layout.Controls.Add(new Label { Name = "Tekst", Text = text, AutoSize = true, MaximumSize = new Size(600, 0), Tag = icon });
+                layout.Controls.Add(new Label { Name = "Tekst", Text = text, AutoSize = true, MaximumSize = new Size(600, 0) });
                 var przyciski = new FlowLayoutPanel { AutoSize = true };
                 foreach (var answer in answers)
                     przyciski.Controls.Add(new Button { Text = answer.ToString(), Name = answer.ToString(), DialogResult = answer });
