@@ -48,8 +48,11 @@ public class KontrolkiTests
             Assert.Equal("Piotr Zieliński", nowy.Rows[0].Cells["Nazwa"].Value);
             Assert.Equal(2, nowy.Rows[0].Cells["id_user"].Value);
             Siatka.Wpisz(nowy, 0, "Username", "piotr");
-            Siatka.Wpisz(nowy, 0, "Password", "haslo1");
-            Assert.Empty(Okna.Odpowiadaj(() => Siatka.Wiersze(konta).Focus()));
+            Siatka.Wpisz(nowy, 0, "Password", "haslo1", false);
+            // A click on the rows selects them while the password is still being typed.
+            Assert.Empty(Okna.Odpowiadaj(() => Siatka.Wiersze(konta).Select()));
+            Application.DoEvents();
+            Assert.True(Siatka.Wiersze(konta).Focused);
             Assert.Equal(2, Baza.Wartosc("SELECT [id_user] FROM [dbo].[__PP_Uzytkownicy] WHERE [Username] = N'piotr'"));
             Assert.Equal(new[] { "kurier", "piotr" }, Okna.Widoczne(konta, "radGridUzytkownicy", "Username"));
 

@@ -80,7 +80,8 @@ static class Siatka
     public static DataGridView Wiersze(Control kontrolka) { return Okna.Kontrolka<DataGridView>(kontrolka, "grid"); }
     public static DataGridView Nowy(Control kontrolka) { return Okna.Kontrolka<DataGridView>(kontrolka, "nowyWiersz"); }
 
-    public static void Wpisz(DataGridView g, int wiersz, string kolumna, string wartosc)
+    /// <summary>Types the value into the cell; the edit stays open unless it is ended.</summary>
+    public static void Wpisz(DataGridView g, int wiersz, string kolumna, string wartosc, bool zakoncz = true)
     {
         g.Focus();
         g.CurrentCell = g.Rows[wiersz].Cells[kolumna];
@@ -94,7 +95,7 @@ static class Siatka
         g.BeginEdit(true);
         if (g.EditingControl is ComboBox lista) lista.SelectedItem = wartosc;
         else g.EditingControl.Text = wartosc;
-        g.EndEdit();
+        if (zakoncz) g.EndEdit();
     }
 
     static void Wywolaj(Control c, string metoda, object argument)
@@ -108,6 +109,7 @@ static class Siatka
         int k = g.Columns[kolumna].Index;
         g.Focus();
         g.CurrentCell = g.Rows[wiersz].Cells[k];
+        g.BeginEdit(false);   // as a mouse click does: the clicked cell is being edited when CellClick comes
         Wywolaj(g, "OnCellClick", new DataGridViewCellEventArgs(k, wiersz));
         Wywolaj(g, "OnCellContentClick", new DataGridViewCellEventArgs(k, wiersz));
     }

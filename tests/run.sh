@@ -3,7 +3,7 @@
 set -eo pipefail
 cd "$(dirname "$0")/.."
 need=()
-for p in mono-complete xvfb xauth postgresql cups printer-driver-cups-pdf xdg-utils poppler-utils; do dpkg -s "$p" >/dev/null 2>&1 || need+=("$p"); done
+for p in mono-complete xvfb xauth postgresql cups printer-driver-cups-pdf xdg-utils mupdf poppler-utils; do dpkg -s "$p" >/dev/null 2>&1 || need+=("$p"); done
 if [ ${#need[@]} -gt 0 ]; then
   apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq "${need[@]}" >/dev/null
 fi

@@ -278,7 +278,13 @@ namespace Telerik.WinControls.UI
                     CommandCellClick?.Invoke(this, Zdarzenie(Wiersze, e.RowIndex, e.ColumnIndex));
             };
             szukaj.TextChanged += (s, e) => Filtruj();
-            NowyWiersz.Leave += (s, e) => DodajNowy();
+            // Committing the add-new row ends its edit while the focus moves on, which under Mono leaves
+            // no control focused: the focus goes back to the grid's active control.
+            NowyWiersz.Leave += (s, e) =>
+            {
+                DodajNowy();
+                BeginInvoke((Action)(() => { if (FindForm()?.ContainsFocus == false) ActiveControl?.Focus(); }));
+            };
             foreach (var g in new[] { Wiersze, NowyWiersz })
             {
                 var siatka = g;
@@ -404,6 +410,10 @@ namespace Telerik.WinControls.UI
                 foreach (var g in new[] { Wiersze, NowyWiersz })
                 {
                     var c = (DataGridViewComboBoxColumn)g.Columns[kolumna.Name];
+                    // Mono's open combo editor can't take new items while none is chosen: refill only a
+                    // changed list, with the edit ended first.
+                    if (c.Items.Cast<object>().SequenceEqual(teksty)) continue;
+                    g.EndEdit();
                     c.Items.Clear();
                     c.Items.AddRange(teksty);
                     foreach (DataGridViewRow wiersz in g.Rows)
