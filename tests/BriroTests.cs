@@ -1,4 +1,3 @@
-using System.Data.SqlClient;
 using System.IO;
 using briroVik;
 using Xunit;
@@ -15,14 +14,7 @@ public class BriroTests
         return path;
     }
 
-    static object Zapytanie(string sql)
-    {
-        using (var conn = new SqlConnection(Baza))
-        {
-            conn.Open();
-            using (var cmd = new SqlCommand(sql, conn)) return cmd.ExecuteScalar();
-        }
-    }
+    static object Zapytanie(string sql, params object[] wartosci) { return global::Baza.Zapytanie(Baza, sql, wartosci); }
 
     [Fact]
     public void CreateBDTworzyBazeOdNowa()
@@ -48,11 +40,11 @@ public class BriroTests
             Assert.Equal(ScrRegResult.Istnieje, reg.RegisterScript(Skrypt(tresc)));
             Assert.Equal(ScrRegResult.Ok, reg.RegisterScript(Skrypt(tresc.Replace("Młotek A", "Młotek B"))));
             Assert.Equal(4, Zapytanie("SELECT count(*) FROM [dbo].[Towary]"));
-            Assert.Equal("Młotek B", Zapytanie("SELECT TOP 1 [Nazwa] FROM [dbo].[Towary] WHERE [Nazwa] LIKE N'Młotek%' ORDER BY [Id] DESC"));
+            Assert.Equal("Młotek B", Zapytanie("SELECT TOP 1 [Nazwa] FROM [dbo].[Towary] WHERE [Nazwa] LIKE @p0 ORDER BY [Id] DESC", "Młotek%"));
 
             string zly = Skrypt("CREATE TABLE [dbo].[Zla] ([Id] int");
             Assert.Equal(ScrRegResult.Blad, reg.RegisterScript(zly));
-            Assert.IsType<SqlException>(reg.LastError);
+            Assert.IsType<System.Data.SqlClient.SqlException>(reg.LastError);
             Assert.Contains("syntax error", reg.LastError.Message);
             Assert.Equal(ScrRegResult.Istnieje, reg.RegisterScript(zly));
         }

@@ -25,9 +25,9 @@ public class KontrolkiTests
         {
             Assert.Equal(new[] { "Pobranie", "Ubezpieczenie", "Ostrożnie" }, Okna.Widoczne(uslugi, "radGridUslugi", "Description"));
             Siatka.Wpisz(Siatka.Wiersze(uslugi), 1, "Active", "true");
-            Assert.Equal(true, Baza.Wartosc("SELECT [Active] FROM [dbo].[__PP_Uslugi] WHERE [Value] = N'UBEZPIECZENIE'"));
+            Assert.Equal(true, Baza.Wartosc("SELECT [Active] FROM [dbo].[__PP_Uslugi] WHERE [Value] = @p0", "UBEZPIECZENIE"));
             Siatka.Wpisz(Siatka.Wiersze(uslugi), 0, "Active", "false");
-            Assert.Equal(false, Baza.Wartosc("SELECT [Active] FROM [dbo].[__PP_Uslugi] WHERE [Value] = N'POBRANIE'"));
+            Assert.Equal(false, Baza.Wartosc("SELECT [Active] FROM [dbo].[__PP_Uslugi] WHERE [Value] = @p0", "POBRANIE"));
         }
     }
 
@@ -53,12 +53,12 @@ public class KontrolkiTests
             Assert.Empty(Okna.Odpowiadaj(() => Siatka.Wiersze(konta).Select()));
             Application.DoEvents();
             Assert.True(Siatka.Wiersze(konta).Focused);
-            Assert.Equal(2, Baza.Wartosc("SELECT [id_user] FROM [dbo].[__PP_Uzytkownicy] WHERE [Username] = N'piotr'"));
+            Assert.Equal(2, Baza.Wartosc("SELECT [id_user] FROM [dbo].[__PP_Uzytkownicy] WHERE [Username] = @p0", "piotr"));
             Assert.Equal(new[] { "kurier", "piotr" }, Okna.Widoczne(konta, "radGridUzytkownicy", "Username"));
 
             DataGridView wiersze = Siatka.Wiersze(konta);
             Siatka.Wpisz(wiersze, 1, "Password", "haslo2");
-            Assert.Equal("haslo2", Baza.Wartosc("SELECT [Password] FROM [dbo].[__PP_Uzytkownicy] WHERE [Username] = N'piotr'"));
+            Assert.Equal("haslo2", Baza.Wartosc("SELECT [Password] FROM [dbo].[__PP_Uzytkownicy] WHERE [Username] = @p0", "piotr"));
 
             Assert.Single(Okna.Odpowiadaj(() => Siatka.Kliknij(wiersze, 1, "Usuń"), DialogResult.Cancel));
             Assert.Equal(2, Konta());

@@ -21,10 +21,12 @@ static class Baza
 
     static void Assert(ScrRegResult wynik) { Xunit.Assert.Equal(ScrRegResult.Ok, wynik); }
 
+    public static object Wartosc(string sql, params object[] wartosci) { return Zapytanie(ConStr, sql, wartosci); }
+
     /// <summary>The first value the query gives; its values are @p0, @p1, ...</summary>
-    public static object Wartosc(string sql, params object[] wartosci)
+    public static object Zapytanie(string conStr, string sql, params object[] wartosci)
     {
-        using (var conn = new SqlConnection(ConStr))
+        using (var conn = new SqlConnection(conStr))
         {
             conn.Open();
             using (var cmd = new SqlCommand(sql, conn))

@@ -20,8 +20,8 @@ public class UslugaTests
             var teksty = Okna.Odpowiadaj(() => Okna.Kontrolka<RadButton>(okno, "radBtnPobierz").PerformClick(), DialogResult.OK, DialogResult.OK);
             Assert.Equal(2, teksty.Count);
             Assert.Equal("Aktualizacja słownika: Zaktualizowano słownik", teksty[1]);
-            Assert.Equal(3, Baza.Wartosc("SELECT COUNT(*) FROM [dbo].[__PP_Slownik_Urzedow] WHERE [id] IN (101, 102, 103)"));
-            Assert.Equal(0, Baza.Wartosc("SELECT COUNT(*) FROM [dbo].[__PP_Slownik_Urzedow] WHERE [id] = 1"));
+            Assert.Equal(3, Baza.Wartosc("SELECT COUNT(*) FROM [dbo].[__PP_Slownik_Urzedow] WHERE [id] IN (@p0, @p1, @p2)", 101, 102, 103));
+            Assert.Equal(0, Baza.Wartosc("SELECT COUNT(*) FROM [dbo].[__PP_Slownik_Urzedow] WHERE [id] = @p0", 1));
             Assert.Equal(new[] { "KRAKÓW 1", "GDAŃSK 2", "POZNAŃ 5" }, Okna.Widoczne(okno, "gvPlacowkiPocztowe", "NazwaWydruku"));
             Assert.Equal(new[] { "31-045", "80-802", "60-101" }, Okna.Widoczne(okno, "gvPlacowkiPocztowe", "KodPocztowy"));
 
@@ -40,7 +40,7 @@ public class UslugaTests
     public void PlacowkiPocztoweZlymHaslemNicNieZmienia()
     {
         Baza.Nowa();
-        Baza.Wartosc("UPDATE [dbo].[__PP_Uzytkownicy] SET [Password] = N'zle'");
+        Baza.Wartosc("UPDATE [dbo].[__PP_Uzytkownicy] SET [Password] = @p0", "zle");
         using (var okno = new PlacowkiPocztowe(Baza.ConStr, 1))
         {
             okno.Show();

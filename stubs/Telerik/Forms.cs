@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 namespace Telerik.WinControls
 {
-    public enum RadMessageIcon { None, Info, Question, Exclamation, Error }
+    public enum RadMessageIcon { Info, Question, Error }
 
     /// <summary>
     /// A modal message box: a form with the caption, the text and one button for each answer the
@@ -25,7 +25,6 @@ namespace Telerik.WinControls
             DialogResult[] answers =
                 buttons == MessageBoxButtons.OKCancel ? new[] { DialogResult.OK, DialogResult.Cancel }
                 : buttons == MessageBoxButtons.YesNo ? new[] { DialogResult.Yes, DialogResult.No }
-                : buttons == MessageBoxButtons.YesNoCancel ? new[] { DialogResult.Yes, DialogResult.No, DialogResult.Cancel }
                 : new[] { DialogResult.OK };
             using (var form = new Form { Text = caption, Name = "RadMessageBox", FormBorderStyle = FormBorderStyle.FixedDialog, AutoSize = true,
                 AutoSizeMode = AutoSizeMode.GrowAndShrink, StartPosition = FormStartPosition.CenterParent, MinimizeBox = false, MaximizeBox = false })
@@ -53,7 +52,7 @@ namespace Telerik.WinControls
 
 namespace Telerik.WinControls.UI
 {
-    public enum ToggleState { Off, On, Indeterminate }
+    public enum ToggleState { Off, On }
 
     public class StateChangedEventArgs : EventArgs
     {

@@ -153,7 +153,6 @@ namespace Telerik.WinControls.UI
         internal GridViewRowInfo(DataGridViewRow wiersz) { this.wiersz = wiersz; }
         internal virtual DataGridViewRow Wiersz { get { return wiersz; } }
         public GridViewCellCollection Cells { get { return new GridViewCellCollection(Wiersz); } }
-        public object DataBoundItem { get { return Wiersz.DataBoundItem; } }
     }
 
     public class GridViewNewRowInfo : GridViewRowInfo
