@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using i_KurierPP;
 using Xunit;
@@ -50,8 +51,7 @@ public class KontrolkiTests
             Siatka.Wpisz(nowy, 0, "Username", "piotr");
             Siatka.Wpisz(nowy, 0, "Password", "haslo1", false);
             // A click on the rows selects them while the password is still being typed.
-            Assert.Empty(Okna.Odpowiadaj(() => Siatka.Wiersze(konta).Select()));
-            Application.DoEvents();
+            Assert.Empty(Okna.Odpowiadaj(() => { Siatka.Wiersze(konta).Select(); Application.DoEvents(); }));
             Assert.True(Siatka.Wiersze(konta).Focused);
             Assert.Equal(2, Baza.Wartosc("SELECT [id_user] FROM [dbo].[__PP_Uzytkownicy] WHERE [Username] = @p0", "piotr"));
             Assert.Equal(new[] { "kurier", "piotr" }, Okna.Widoczne(konta, "radGridUzytkownicy", "Username"));
@@ -74,24 +74,31 @@ public class KontrolkiTests
         Baza.Nowa();
         var konta = new ctrUzytkownicyPP { UstawConnectionString = Baza.ConStr };
         konta.ZasilGrida();
-        using (Okno(konta))
+        using (var okno = Okno(konta))
         {
             DataGridView nowy = Siatka.Nowy(konta);
             Siatka.Wpisz(nowy, 0, "Username", "ktos");
-            var teksty = Okna.Odpowiadaj(() => Siatka.Wiersze(konta).Focus(), DialogResult.Yes);
+            var teksty = Okna.Odpowiadaj(() => { Siatka.Wiersze(konta).Focus(); Application.DoEvents(); }, DialogResult.Yes);
             Assert.Equal(new[] { "Błąd: " }, teksty);
             Assert.Equal("ktos", nowy.Rows[0].Cells["Username"].Value);
             Assert.Equal(1, Konta());
             Application.DoEvents();
+            // The form, activated again after the question, selects its first control: the add-new
+            // row, which keeps the focus, asks nothing and gets the focus back.
+            Assert.True(nowy.Focused);
+            var aktywuj = typeof(Form).GetMethod("SelectActiveControl", BindingFlags.Instance | BindingFlags.NonPublic);
+            Assert.Empty(Okna.Odpowiadaj(() => { aktywuj.Invoke(okno, null); Application.DoEvents(); }));
+            Assert.True(nowy.Focused);
+            Assert.Equal("ktos", nowy.Rows[0].Cells["Username"].Value);
 
-            Assert.Single(Okna.Odpowiadaj(() => Siatka.Wiersze(konta).Focus(), DialogResult.No));
+            Assert.Single(Okna.Odpowiadaj(() => { Siatka.Wiersze(konta).Focus(); Application.DoEvents(); }, DialogResult.No));
             Assert.Null(nowy.Rows[0].Cells["Username"].Value);
             Assert.Equal(1, Konta());
 
             Siatka.Wpisz(nowy, 0, "Password", "x");
             Siatka.Klawisz(nowy, Keys.Escape);
             Assert.Null(nowy.Rows[0].Cells["Password"].Value);
-            Assert.Empty(Okna.Odpowiadaj(() => Siatka.Wiersze(konta).Focus()));
+            Assert.Empty(Okna.Odpowiadaj(() => { Siatka.Wiersze(konta).Focus(); Application.DoEvents(); }));
             Assert.Equal(1, Konta());
         }
     }

@@ -277,12 +277,20 @@ namespace Telerik.WinControls.UI
                     CommandCellClick?.Invoke(this, Zdarzenie(Wiersze, e.RowIndex, e.ColumnIndex));
             };
             szukaj.TextChanged += (s, e) => Filtruj();
-            // Committing the add-new row ends its edit while the focus moves on, which under Mono leaves
-            // no control focused: the focus goes back to the grid's active control.
+            // The add-new row is committed once the click that left it is over, not inside it. Mono,
+            // activating the form again (after a question), moves the focus from the add-new row, still
+            // this grid's active control, to the grid's first control: the focus goes back to the row and
+            // nothing is committed. Ending its edit under Mono can leave no control focused: the focus
+            // goes back to the grid's active control.
             NowyWiersz.Leave += (s, e) =>
             {
-                DodajNowy();
-                BeginInvoke((Action)(() => { if (FindForm()?.ContainsFocus == false) ActiveControl?.Focus(); }));
+                bool zostaje = NowyWiersz.Focused && ActiveControl == NowyWiersz;
+                BeginInvoke((Action)(() =>
+                {
+                    if (zostaje && ContainsFocus) { NowyWiersz.Focus(); return; }
+                    DodajNowy();
+                    if (FindForm()?.ContainsFocus == false) ActiveControl?.Focus();
+                }));
             };
             foreach (var g in new[] { Wiersze, NowyWiersz })
             {
