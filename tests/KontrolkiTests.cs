@@ -78,7 +78,8 @@ public class KontrolkiTests
         {
             DataGridView nowy = Siatka.Nowy(konta);
             Siatka.Wpisz(nowy, 0, "Username", "ktos");
-            var teksty = Okna.Odpowiadaj(() => { Siatka.Wiersze(konta).Focus(); Application.DoEvents(); }, DialogResult.Yes);
+            System.Action opusc = () => { Siatka.Wiersze(konta).Focus(); Application.DoEvents(); };
+            var teksty = Okna.Odpowiadaj(opusc, DialogResult.Yes);
             Assert.Equal(new[] { "Błąd: " }, teksty);
             Assert.Equal("ktos", nowy.Rows[0].Cells["Username"].Value);
             Assert.Equal(1, Konta());
@@ -91,14 +92,14 @@ public class KontrolkiTests
             Assert.True(nowy.Focused);
             Assert.Equal("ktos", nowy.Rows[0].Cells["Username"].Value);
 
-            Assert.Single(Okna.Odpowiadaj(() => { Siatka.Wiersze(konta).Focus(); Application.DoEvents(); }, DialogResult.No));
+            Assert.Single(Okna.Odpowiadaj(opusc, DialogResult.No));
             Assert.Null(nowy.Rows[0].Cells["Username"].Value);
             Assert.Equal(1, Konta());
 
             Siatka.Wpisz(nowy, 0, "Password", "x");
             Siatka.Klawisz(nowy, Keys.Escape);
             Assert.Null(nowy.Rows[0].Cells["Password"].Value);
-            Assert.Empty(Okna.Odpowiadaj(() => { Siatka.Wiersze(konta).Focus(); Application.DoEvents(); }));
+            Assert.Empty(Okna.Odpowiadaj(opusc));
             Assert.Equal(1, Konta());
         }
     }

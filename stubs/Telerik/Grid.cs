@@ -494,7 +494,7 @@ namespace Telerik.WinControls.UI
             {
                 var e = new GridViewRowCancelEventArgs(nowy);
                 UserAddingRow?.Invoke(this, e);
-                if (e.Cancel) { BeginInvoke((Action)(() => NowyWiersz.Focus())); return; }
+                if (e.Cancel) { NowyWiersz.Focus(); return; }
                 if (!Wypelniony()) return;
                 object item = zrodlo.AddNew();
                 foreach (var kolumna in Columns)
