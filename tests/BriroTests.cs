@@ -47,6 +47,10 @@ public class BriroTests
             Assert.IsType<System.Data.SqlClient.SqlException>(reg.LastError);
             Assert.Contains("syntax error", reg.LastError.Message);
             Assert.Equal(ScrRegResult.Istnieje, reg.RegisterScript(zly));
+
+            // The fingerprint an earlier run stored for this text, on any platform.
+            Zapytanie("INSERT INTO [dbo].[__briroVik] VALUES (@p0)", 1062485733);
+            Assert.Equal(ScrRegResult.Istnieje, reg.RegisterScript(Skrypt("CREATE TABLE [dbo].[Inna] ([Id] int)")));
         }
     }
 }

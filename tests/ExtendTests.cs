@@ -62,6 +62,7 @@ public class ExtendTests
         Assert.False(p.masaSpecified);
         Assert.False(p.wartoscSpecified);
         Assert.Equal(0, p.masa);
+        Assert.True(((przesylkaPobraniowaType)Paczka("przesylkaPobraniowa").ToApiPaczka()).wartoscSpecified);
     }
 
     [Fact]

@@ -94,6 +94,7 @@ public class KontrolkiTests
 
             Assert.Single(Okna.Odpowiadaj(opusc, DialogResult.No));
             Assert.Null(nowy.Rows[0].Cells["Username"].Value);
+            Assert.Equal(1, Siatka.Wiersze(konta).Rows.Count);
             Assert.Equal(1, Konta());
 
             Siatka.Wpisz(nowy, 0, "Password", "x");

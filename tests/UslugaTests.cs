@@ -56,6 +56,9 @@ public class UslugaTests
     public void ProfilWysylajacegoZapisujeZmiany()
     {
         Assert.False(new API_EN(null).Login("kurier", "zle"));
+        Assert.True(new API_EN(null).Login("bez", "profilu"));
+        using (var okno = new WysylajacyPP())
+            Assert.Equal("", Okna.Kontrolka<RadTextBox>(okno, "radNazwaFirmy").Text);
         Assert.True(new API_EN(null).Login("kurier", "tajne"));
         string nazwa = "Firma " + Guid.NewGuid().ToString("N").Substring(0, 8);
         using (var okno = new WysylajacyPP())

@@ -333,7 +333,7 @@ namespace i_KurierPP
                     ret_4.ostroznie = x.ostroznie;
                     ret_4.pobranie = x.pobranie.ToApiPobranie();
                     ret_4.wartosc = (x.wartosc.HasValue) ? x.wartosc.Value : 0;
-
+                    ret_4.wartoscSpecified = x.wartosc.HasValue;
                     return ret_4;
                 case "listZwykly":
                     listZwyklyType ret_5 = new listZwyklyType();

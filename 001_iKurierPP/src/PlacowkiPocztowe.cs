@@ -74,10 +74,15 @@ namespace i_KurierPP
                         IEnumerable<__PP_Slownik_Urzedow> pobrane = api.WydanieEPrzesylek().ToDbSlownikUrzedowArray();
                         // The old rows are deleted and submitted first, then the new ones are
                         // inserted in a second submit, so the table never holds both sets at once.
+                        // Both submits run in one transaction: a failed insert leaves the old rows.
+                        this.db.Connection.Open();
+                        this.db.Transaction = this.db.Connection.BeginTransaction();
                         this.db.__PP_Slownik_Urzedows.DeleteAllOnSubmit(this.db.__PP_Slownik_Urzedows);
                         this.db.SubmitChanges();
                         this.db.__PP_Slownik_Urzedows.InsertAllOnSubmit(pobrane);
                         this.db.SubmitChanges();
+                        this.db.Transaction.Commit();
+                        this.db.Transaction = null;
                         // The binding source is rebound after both submits so the grid shows the
                         // newly inserted rows.
                         this.pPSlownikUrzedowBindingSource.DataSource = this.db.__PP_Slownik_Urzedows.Where(z => true);
@@ -98,7 +103,9 @@ namespace i_KurierPP
             }
             finally
             {
-                // The cursor is restored on every path, including cancel and failure.
+                // The cursor is restored on every path, including cancel and failure; closing the
+                // connection rolls back a transaction that was not committed.
+                this.db.Connection.Close();
                 this.Cursor = Cursors.Default;
             }
         }

@@ -24,7 +24,8 @@ namespace i_KurierPP
                     _Profil.ToString();
 
 
-                BindujKontrolki();
+                if (_Profil != null)
+                    BindujKontrolki();
             }
             catch (Exception)
             {

@@ -167,6 +167,7 @@ namespace i_KurierPP
                 }
                 else
                 {
+                    e.Cancel = true;
                     radGridUzytkownicy.MasterView.TableAddNewRow.CancelAddNewRow();
                     radGridUzytkownicy.MasterView.TableAddNewRow.IsCurrent = false;
                 }

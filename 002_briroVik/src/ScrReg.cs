@@ -85,9 +85,10 @@ namespace briroVik
                     using (SqlCommand cmd = conn.CreateCommand())
                     {
                         StreamReader sw = new StreamReader(path);
-                        // The fingerprint is the hash of the whole file text. Any change to the
-                        // content, including whitespace, counts as a new script.
-                        int hash = sw.ReadToEnd().GetHashCode();
+                        // The fingerprint is the SHA-256 hash of the whole file text, cut to an int, so
+                        // every process and platform gets the same one. Any change to the content,
+                        // including whitespace, counts as a new script.
+                        int hash = BitConverter.ToInt32(System.Security.Cryptography.SHA256.Create().ComputeHash(System.Text.Encoding.UTF8.GetBytes(sw.ReadToEnd())), 0);
                         sw.Close();
 
                         cmd.CommandType = CommandType.Text;

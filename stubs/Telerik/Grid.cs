@@ -481,7 +481,7 @@ namespace Telerik.WinControls.UI
 
         /// <summary>
         /// Commits the add-new row when it is left with something typed in: UserAddingRow may cancel
-        /// (the row stays current) or drop it; otherwise the item is added to the source and
+        /// (the row stays current unless it was dropped); otherwise the item is added to the source and
         /// UserAddedRow gets its row.
         /// </summary>
         private void DodajNowy()
@@ -494,8 +494,7 @@ namespace Telerik.WinControls.UI
             {
                 var e = new GridViewRowCancelEventArgs(nowy);
                 UserAddingRow?.Invoke(this, e);
-                if (e.Cancel) { NowyWiersz.Focus(); return; }
-                if (!Wypelniony()) return;
+                if (e.Cancel) { if (Wypelniony()) NowyWiersz.Focus(); return; }
                 object item = zrodlo.AddNew();
                 foreach (var kolumna in Columns)
                 {

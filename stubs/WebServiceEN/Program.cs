@@ -2,7 +2,7 @@
 // 001 client (i_KurierPP.WebServiceEN.UslugaEN) calls: hello, getUrzedyWydaniaEPrzesylek, getProfil,
 // setProfil, addShipment, getEtykieta. Every call needs HTTP Basic credentials of an account given on
 // the command line. Offices come from an XML data file (<urzedy><urzad><id>..</id>..</urzad></urzedy>);
-// each account has one profile, empty at first and kept as set; shipments are checked, stored and
+// an account has no profile until one is set, then the one set; shipments are checked, stored and
 // numbered, and a shipment's label is a PDF made from it.
 // Usage: WebServiceEN PORT OFFICES.xml LOGIN:PASSWORD [LOGIN:PASSWORD ...]
 using System;
@@ -73,7 +73,7 @@ static class Program
                 odpowiedz.Add(urzedy.Elements().Select(u => WNs(u, "urzad")));
                 break;
             case "getProfil":
-                odpowiedz.Add(profile.TryGetValue(konto, out var profil) ? WNs(profil, "getProfilResult") : new XElement(Ns + "getProfilResult"));
+                odpowiedz.Add(profile.TryGetValue(konto, out var profil) ? WNs(profil, "getProfilResult") : null);
                 break;
             case "setProfil":
                 profile[konto] = zadanie.Elements().First();

@@ -137,7 +137,8 @@ namespace i_KurierPP.WebServiceEN
     {
         public gabarytType gabaryt;
         public kategoriaType kategoria;
-        public int iloscPotwierdzenOdbioru, wartosc;
+        public int iloscPotwierdzenOdbioru;
+        public int wartosc; [XmlIgnore] public bool wartoscSpecified;
         public int masa; [XmlIgnore] public bool masaSpecified;
         public bool ostroznie;
         public pobranieType pobranie;
