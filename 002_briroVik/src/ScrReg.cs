@@ -32,7 +32,7 @@ namespace briroVik
         /// <summary>
         /// Parametr połączenia do bazy.
         /// </summary>
-        string sc = null;
+        string sConStr = null;
 
         /// <summary>
         /// Tworzy instancje obiektu.
@@ -40,16 +40,14 @@ namespace briroVik
         /// <param name="sConStr">Parametr połączenia.</param>
         public ScrReg(string sConStr)
         {
-            this.sc = sConStr;
+            this.sConStr = sConStr;
         }
 
         public System.Exception LastError
         {
             get
             {
-                var x = _LastError;
-                return x;
-
+                return _LastError;
             }
             set
             {
@@ -67,7 +65,7 @@ namespace briroVik
         {
             try
             {
-                using (SqlConnection conn = new SqlConnection(sc))
+                using (SqlConnection conn = new SqlConnection(sConStr))
                 {
                     conn.Open();
                     using (SqlCommand cmd = conn.CreateCommand())
@@ -84,12 +82,12 @@ namespace briroVik
                     }
                     using (SqlCommand cmd = conn.CreateCommand())
                     {
-                        StreamReader sw = new StreamReader(path);
+                        StreamReader sr = new StreamReader(path);
                         // The fingerprint is the SHA-256 hash of the whole file text, cut to an int, so
                         // every process and platform gets the same one. Any change to the content,
                         // including whitespace, counts as a new script.
-                        int hash = BitConverter.ToInt32(System.Security.Cryptography.SHA256.Create().ComputeHash(System.Text.Encoding.UTF8.GetBytes(sw.ReadToEnd())), 0);
-                        sw.Close();
+                        int hash = BitConverter.ToInt32(System.Security.Cryptography.SHA256.Create().ComputeHash(System.Text.Encoding.UTF8.GetBytes(sr.ReadToEnd())), 0);
+                        sr.Close();
 
                         cmd.CommandType = CommandType.Text;
                         cmd.CommandText = "select count(1) from __briroVik where HashId = @HashId";
@@ -183,7 +181,7 @@ namespace briroVik
         {
             if (disposing)
             {
-                sc = null;
+                sConStr = null;
                 LastError = null;
             }
         }
