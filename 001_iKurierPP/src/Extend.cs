@@ -27,7 +27,7 @@ namespace i_KurierPP
         {
             if (z == null) return null;
 
-            var temp = new urzadWydaniaEPrzesylkiType()
+            return new urzadWydaniaEPrzesylkiType()
             {
                 id = z.id,
                 kodPocztowy = z.kodPocztowy,
@@ -51,9 +51,6 @@ namespace i_KurierPP
                 ulica = z.ulica,
                 wojewodztwo = z.wojewodztwo
             };
-
-            
-            return temp;
         }
 
        
@@ -65,7 +62,7 @@ namespace i_KurierPP
         /// </summary>
         public static urzadWydaniaEPrzesylkiType ToApiSlownikUrzedow(this __PP_Slownik_Urzedow x)
         {
-            var temp = new urzadWydaniaEPrzesylkiType()
+            return new urzadWydaniaEPrzesylkiType()
             {
                 id = x.id,
                 kodPocztowy = x.kod_pocztowy,
@@ -88,8 +85,6 @@ namespace i_KurierPP
                 ulica = x.ulica,
                 wojewodztwo = x.wojewodztwo
             };
-
-            return temp;
         }
 
         /// <summary>
@@ -99,7 +94,7 @@ namespace i_KurierPP
         public static placowkaPocztowaType ToPlacowkaPocztowa(this _Urzad x)
         {
             if (x == null) return null;
-            var temp = new placowkaPocztowaType()
+            return new placowkaPocztowaType()
             {
                 id = x.id,
                 kodPocztowy = x.kodPocztowy,
@@ -123,9 +118,6 @@ namespace i_KurierPP
                 ulica = x.ulica,
                 wojewodztwo = x.wojewodztwo
             };
-            
-
-            return temp;
         }
         /// <summary>
         /// Returns null for a null input. The service's geographic location is not carried over to
@@ -134,7 +126,7 @@ namespace i_KurierPP
         public static _Urzad ToUrzad(this urzadWydaniaEPrzesylkiType x)
         {
             if (x == null) return null;
-            var temp = new _Urzad()
+            return new _Urzad()
             {
                 id = x.id,
                 kodPocztowy = x.kodPocztowy,
@@ -157,15 +149,13 @@ namespace i_KurierPP
                 ulica = x.ulica,
                 wojewodztwo = x.wojewodztwo
             };
-
-            return temp;
         }
         /// <summary>
         /// Same rule as the row-to-service mapper: every (bool) cast needs a non-null flag column.
         /// </summary>
         public static _Urzad ToUrzad(this __PP_Slownik_Urzedow x)
         {
-            var temp = new _Urzad()
+            return new _Urzad()
             {
                 id = x.id,
                 kodPocztowy = x.kod_pocztowy,
@@ -188,8 +178,6 @@ namespace i_KurierPP
                 ulica = x.ulica,
                 wojewodztwo = x.wojewodztwo
             };
-
-            return temp;
         }
 
         /// <summary>
@@ -211,7 +199,7 @@ namespace i_KurierPP
 
         public static __PP_Slownik_Urzedow ToDbSlownikUrzedow(this urzadWydaniaEPrzesylkiType x)
         {
-            var temp = new __PP_Slownik_Urzedow()
+            return new __PP_Slownik_Urzedow()
             {
                 id = x.id,
                 kod_pocztowy = x.kodPocztowy,
@@ -234,8 +222,6 @@ namespace i_KurierPP
                 ulica = x.ulica,
                 wojewodztwo = x.wojewodztwo
             };
-
-            return temp;
         }
 
         #endregion
@@ -249,10 +235,6 @@ namespace i_KurierPP
         /// </summary>
         public static przesylkaType ToApiPaczka(this _DaneWysylkiPP x)
         {
-            
-
-            paczkaPocztowaType result = null;
-            
             switch (x.typ)
             {
                 case "paczkaPocztowaPLUS":
@@ -288,10 +270,7 @@ namespace i_KurierPP
                     ret_1.wartoscSpecified = x.wartosc.HasValue;
                     ret_1.zwrotDoslanie = x.zwrot;
                     ret_1.zwrotDoslanieSpecified = x.zwrot;
-                    // Goes through result only to return it; the value is the same as returning
-                    // ret_1 directly.
-                    result = ret_1;
-                    return result;
+                    return ret_1;
                 case "przesylkaListowaZadeklarowanaWartosc":
                     przesylkaListowaZadeklarowanaWartoscType ret_2 = new przesylkaListowaZadeklarowanaWartoscType();
                     ret_2.adres = x.Odbiorca.ToApiAdres();
@@ -468,7 +447,7 @@ namespace i_KurierPP
                     };
                 case "uslugaPaczkowa":
 
-                    var pacz = new uslugaPaczkowaType
+                    return new uslugaPaczkowaType
                     {
                         adres = x.Odbiorca.ToApiAdres(),
                         doreczenie = x.do_rak_wlasnuch ? new doreczenieUslugaPocztowaType
@@ -515,11 +494,8 @@ namespace i_KurierPP
                         termin = (terminPaczkowaType)Enum.Parse(typeof(terminPaczkowaType), x.serwis),
                         terminSpecified = true
                     };
-
-                    return pacz;
-                // An unmatched type returns result, which is still null at this point.
                 default:
-                    return result;
+                    return null;
             }
         }
 
@@ -532,12 +508,11 @@ namespace i_KurierPP
         private static ubezpieczenieType ToApiUbezpieczenie(this _Ubezpieczenie x)
         {
             if (x == null) return null;
-            var ret = new ubezpieczenieType
+            return new ubezpieczenieType
             {
-                kwota = (decimal)x.kwota,
+                kwota = x.kwota,
                 rodzaj = (x.rodzaj == "STANDARD") ? rodzajUbezpieczeniaType.STANDARD : rodzajUbezpieczeniaType.ZWIEKSZONA
             };
-            return ret;
         }
 
         /// <summary>
@@ -611,7 +586,7 @@ namespace i_KurierPP
                 } : null,
                 ubezpieczenie = (!string.IsNullOrEmpty(x.ub_rodzaj)) ? new ubezpieczenieType
                 {
-                    kwota = (decimal)x.ub_kwota,
+                    kwota = x.ub_kwota,
                     rodzaj = (x.ub_rodzaj == "STANDARD") ? rodzajUbezpieczeniaType.STANDARD : rodzajUbezpieczeniaType.ZWIEKSZONA
                 } : null,
                 wartosc = x.wartosc,
@@ -651,7 +626,7 @@ namespace i_KurierPP
         {
             try
             {
-                var temp = new pobranieType()
+                return new pobranieType()
                 {
                     kwotaPobrania = x.kwota,
                     kwotaPobraniaSpecified = x.kwota>0,
@@ -661,7 +636,6 @@ namespace i_KurierPP
                     sprawdzenieZawartosciPrzesylkiPrzezOdbiorceSpecified = true,
                     tytulem = x.tytul,
                 };
-                return temp;
             }
             catch (NullReferenceException)
             {
@@ -675,7 +649,7 @@ namespace i_KurierPP
         /// </summary>
         public static adresType ToApiAdres(this _DaneAdresowe x)
         {
-            var temp = new adresType()
+            return new adresType()
             {
                 email = x.email,
                 kodPocztowy = x.kod_pocztowy,
@@ -690,7 +664,6 @@ namespace i_KurierPP
                 telefon = x.telefon,
                 ulica = x.ulica,
             };
-            return temp;
         }
         /// <summary>
         /// Inverse of ToPrinterSettings: the printer name and the copy count as a serialized string
@@ -723,8 +696,7 @@ namespace i_KurierPP
 
                 var ret = new PrinterSettings();
                 ret.PrinterName = settings[0];
-                if (ret != null)
-                    ret.Copies = Convert.ToInt16(settings[1]);
+                ret.Copies = Convert.ToInt16(settings[1]);
 
                 return ret;
             }
