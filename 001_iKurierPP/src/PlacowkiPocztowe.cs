@@ -30,8 +30,7 @@ namespace i_KurierPP
             }
             catch (Exception ex)
             {
-                string asas = string.Format("{0} {1}", ex.Message, ex.StackTrace);
-                RadMessageBox.Show(this, asas, "Błąd Api_EN", MessageBoxButtons.OK, RadMessageIcon.Error);
+                RadMessageBox.Show(this, string.Format("{0} {1}", ex.Message, ex.StackTrace), "Błąd Api_EN", MessageBoxButtons.OK, RadMessageIcon.Error);
             }
         }
 
@@ -49,8 +48,7 @@ namespace i_KurierPP
             }
             catch (Exception ex)
             {
-                string asas = string.Format("{0} {1}", ex.Message, ex.StackTrace);
-                RadMessageBox.Show(this, asas, "Błąd Api_EN", MessageBoxButtons.OK, RadMessageIcon.Error);
+                RadMessageBox.Show(this, string.Format("{0} {1}", ex.Message, ex.StackTrace), "Błąd Api_EN", MessageBoxButtons.OK, RadMessageIcon.Error);
             }
         }
 
@@ -97,8 +95,7 @@ namespace i_KurierPP
                    api.ShowErrors();
                 else
                 {
-                    string asas = string.Format("{0} {1}", ex.Message, ex.StackTrace);
-                    RadMessageBox.Show(this, asas, "Błąd Api_EN", MessageBoxButtons.OK, RadMessageIcon.Error);
+                    RadMessageBox.Show(this, string.Format("{0} {1}", ex.Message, ex.StackTrace), "Błąd Api_EN", MessageBoxButtons.OK, RadMessageIcon.Error);
                 }
             }
             finally

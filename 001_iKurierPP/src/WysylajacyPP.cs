@@ -20,8 +20,6 @@ namespace i_KurierPP
                 _Profil = api_EN.getProfil();
                 if (_Profil == null)
                     this.Text = "null";
-                else
-                    _Profil.ToString();
 
 
                 if (_Profil != null)

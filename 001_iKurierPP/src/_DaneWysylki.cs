@@ -99,11 +99,11 @@ public class _DaneWysylkiPP
                                     // SingleOrDefault throws if two rows share the guide, and
                                     // gives null if none does. Either way the catch below handles
                                     // it and the method returns false.
-                                    __PP_Przesylki gg = db.__PP_Przesylkis.SingleOrDefault(z => z.GUID == guide);
-                                    PomocnePDF.PDF.Drukuj(gg.Etykieta.ToArray(), i_KurierPP.Properties.Settings.Default.DomyslnaDrukarkaEtykiet);
+                                    __PP_Przesylki przesylka = db.__PP_Przesylkis.SingleOrDefault(z => z.GUID == guide);
+                                    PomocnePDF.PDF.Drukuj(przesylka.Etykieta.ToArray(), i_KurierPP.Properties.Settings.Default.DomyslnaDrukarkaEtykiet);
                                     // The print time is recorded only on this branch; showing the
                                     // label leaves DataWydruku unchanged.
-                                    gg.DataWydruku = DateTime.Now;
+                                    przesylka.DataWydruku = DateTime.Now;
                                     db.SubmitChanges();
                                 }
                             }
@@ -111,8 +111,8 @@ public class _DaneWysylkiPP
                             {
                                 using (DataClasses1DataContext db = new DataClasses1DataContext(sConStr))
                                 {
-                                    var gg = db.__PP_Przesylkis.SingleOrDefault(z => z.GUID == guide);
-                                    PomocnePDF.PDF.Wyswietl(gg.Etykieta.ToArray());
+                                    var przesylka = db.__PP_Przesylkis.SingleOrDefault(z => z.GUID == guide);
+                                    PomocnePDF.PDF.Wyswietl(przesylka.Etykieta.ToArray());
                                 }
                             }
                         }
@@ -131,8 +131,7 @@ public class _DaneWysylkiPP
                 kurier.ShowErrors();
             else
             {
-                string ss = string.Format("{0} {1}", ex.Message, ex.StackTrace);
-                Telerik.WinControls.RadMessageBox.Show(ss,"Błąd Api_EN",System.Windows.Forms.MessageBoxButtons.OK,Telerik.WinControls.RadMessageIcon.Error);
+                Telerik.WinControls.RadMessageBox.Show(string.Format("{0} {1}", ex.Message, ex.StackTrace),"Błąd Api_EN",System.Windows.Forms.MessageBoxButtons.OK,Telerik.WinControls.RadMessageIcon.Error);
             }
         }
         return bRet;
