@@ -76,10 +76,10 @@ namespace NexoHelperClass.Lists.v01
             try
             {
                 // pobiera dane
-                var Magazyny = Core.NexoHelperClass.Sfera.PodajObiektTypu<InsERT.Moria.Flagi.IFlagi>()
+                var Flagi = Core.NexoHelperClass.Sfera.PodajObiektTypu<InsERT.Moria.Flagi.IFlagi>()
                     .Dane.Wszystkie().ToList().Select(z => new RadListDataItem { Text = z.Nazwa, Value = z.Id });
                 Lista.Items.Clear();
-                Lista.Items.AddRange(Magazyny);
+                Lista.Items.AddRange(Flagi);
 
                 return Lista.Items.Count;
             }
@@ -98,10 +98,10 @@ namespace NexoHelperClass.Lists.v01
             try
             {
                 // pobiera dane
-                var Magazyny = Core.NexoHelperClass.Sfera.PodajObiektTypu<InsERT.Moria.Flagi.IFlagi>()
+                var Flagi = Core.NexoHelperClass.Sfera.PodajObiektTypu<InsERT.Moria.Flagi.IFlagi>()
                     .Dane.Wszystkie().ToList().Select(z => new RadCheckedListDataItem() { Text = z.Nazwa, Value = z.Id });
                 Lista.Items.Clear();
-                Lista.Items.AddRange(Magazyny);
+                Lista.Items.AddRange(Flagi);
 
                 return Lista.Items.Count;
             }
@@ -120,10 +120,10 @@ namespace NexoHelperClass.Lists.v01
             try
             {
                 // pobiera dane
-                var Magazyny = Core.NexoHelperClass.Sfera.PodajObiektTypu<InsERT.Moria.Dokumenty.Logistyka.IKategorieDokumentow>()
+                var Kategorie = Core.NexoHelperClass.Sfera.PodajObiektTypu<InsERT.Moria.Dokumenty.Logistyka.IKategorieDokumentow>()
                     .Dane.Wszystkie().ToList().Select(z => new RadListDataItem { Text = z.Nazwa, Value = z.Id } );
                 Lista.Items.Clear();
-                Lista.Items.AddRange(Magazyny);
+                Lista.Items.AddRange(Kategorie);
 
                 return Lista.Items.Count;
             }
@@ -140,10 +140,10 @@ namespace NexoHelperClass.Lists.v01
             try
             {
                 // pobiera dane
-                var Magazyny = Core.NexoHelperClass.Sfera.PodajObiektTypu<InsERT.Moria.Dokumenty.Logistyka.IKategorieDokumentow>()
+                var Kategorie = Core.NexoHelperClass.Sfera.PodajObiektTypu<InsERT.Moria.Dokumenty.Logistyka.IKategorieDokumentow>()
                     .Dane.Wszystkie().ToList().Select(z => new RadCheckedListDataItem() { Text = z.Nazwa, Value = z.Id });
                 Lista.Items.Clear();
-                Lista.Items.AddRange(Magazyny);
+                Lista.Items.AddRange(Kategorie);
 
                 return Lista.Items.Count;
             }
