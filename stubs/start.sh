@@ -1,7 +1,7 @@
 #!/usr/bin/env bash
 # Starts what the parts talk to, all on 127.0.0.1: Debian's PostgreSQL (with the login kurier/kurier)
 # the SQL Server stand-in on port 14330 (log in /tmp/sqlserver-standin.log), the postal web service
-# stand-in on port 18080 (accounts kurier/tajne and bez/profilu, offices of 001_iKurierPP/example/urzedy.xml, log in
+# stand-in on port 18080 (accounts kurier/tajne and bez/profilu, offices of i_KurierPP/example/urzedy.xml, log in
 # /tmp/webservice-standin.log) and CUPS with Debian's
 # cups-pdf queue "PDF" standing in for the label printer. Build first.
 set -e
@@ -21,7 +21,7 @@ if ! listening 14330; then
   for _ in $(seq 50); do listening 14330 && break; sleep 0.2; done
 fi
 if ! listening 18080; then
-  nohup dotnet stubs/WebServiceEN/bin/Debug/net10.0/WebServiceEN.dll 18080 001_iKurierPP/example/urzedy.xml kurier:tajne bez:profilu >/tmp/webservice-standin.log 2>&1 &
+  nohup dotnet stubs/WebServiceEN/bin/Debug/net10.0/WebServiceEN.dll 18080 i_KurierPP/example/urzedy.xml kurier:tajne bez:profilu >/tmp/webservice-standin.log 2>&1 &
   for _ in $(seq 50); do listening 18080 && break; sleep 0.2; done
 fi
 pgrep -x cupsd >/dev/null || cupsd

@@ -1,5 +1,5 @@
 // Postal web service stand-in: SOAP 1.1 over HTTP on 127.0.0.1, answering the operations that the
-// 001 client (i_KurierPP.WebServiceEN.UslugaEN) calls: hello, getUrzedyWydaniaEPrzesylek, getProfil,
+// i_KurierPP client (i_KurierPP.WebServiceEN.UslugaEN) calls: hello, getUrzedyWydaniaEPrzesylek, getProfil,
 // setProfil, addShipment, getEtykieta. Every call needs HTTP Basic credentials of an account given on
 // the command line. Offices come from an XML data file (<urzedy><urzad><id>..</id>..</urzad></urzedy>);
 // an account has no profile until one is set, then the one set; shipments are checked, stored and
